@@ -1,0 +1,16 @@
+namespace Example
+{
+    // does a caller's part: picks the language, then reads the named strings
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            var resources = new LocationSelectorCtrlRes.LocalizationResourceWrapper();
+            resources.SetLanguage(args[0]);
+            for (int i = 1; i < args.Length; i++)
+            {
+                System.Console.WriteLine(resources.GetString(args[i]));
+            }
+        }
+    };
+}
