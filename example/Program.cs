@@ -1,6 +1,6 @@
 namespace Example
 {
-    // does a caller's part: picks the language, then reads the named strings
+    // does a caller's part: picks the language, then reads the named strings and the image
     class Program
     {
         static void Main(string[] args)
@@ -11,6 +11,8 @@ namespace Example
             {
                 System.Console.WriteLine(resources.GetString(args[i]));
             }
+            var image = resources.GetImage("ExclamationImage");
+            System.Console.WriteLine(image.Width + "x" + image.Height);
         }
     };
 }

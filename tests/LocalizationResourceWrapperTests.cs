@@ -40,5 +40,13 @@ namespace Tests
             Assert.Equal("Station", wrapper.GetString("LocSelCtl_Title_Station"));
             Assert.Throws<CultureNotFoundException>(() => wrapper.SetLanguage("not a culture"));
         }
+
+        [Fact]
+        public void GetImage_LoadsTheExclamationImage()
+        {
+            var image = wrapper.GetImage("ExclamationImage");
+            Assert.Equal(new System.Drawing.Size(16, 16), image.Size);
+            Assert.Null(wrapper.GetImage("NoSuchImage"));
+        }
     }
 }
